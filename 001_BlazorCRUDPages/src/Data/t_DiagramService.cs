@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Microsoft.EntityFrameworkCore;
+
+namespace BlazorCRUD.Data
+{
+    public class t_DiagramService
+    {
+        private readonly RepositoryContext context;
+
+        public t_DiagramService(RepositoryContext context)
+        {
+            this.context = context;
+        }
+
+        public Task<List<t_Diagram>> GetAllDiagramsAsync()
+        {
+            return context.t_Diagrams.ToListAsync();
+        }
+    }
+}
