@@ -1,4 +1,3 @@
-using System.Net.Http;
 using System.Threading.Tasks;
 using BlazorCRUD.Data;
 using Xunit;
@@ -7,18 +6,11 @@ namespace BlazorWPP.Tests
 {
     public class PageTests
     {
-        private static async Task<string> Get(RepositoryFactory factory, string url)
-        {
-            var response = await factory.CreateClient().GetAsync(url);
-            response.EnsureSuccessStatusCode();
-            return await response.Content.ReadAsStringAsync();
-        }
-
         [Fact]
         public async Task Index_ShowsTheLandingPage()
         {
             using var factory = new RepositoryFactory();
-            var html = await Get(factory, "/");
+            var html = await factory.CreateClient().GetStringAsync("/");
             Assert.Contains("Modulen and screens of the  WPP", html);
             Assert.Contains("upload/wpp1.png", html);
         }
@@ -29,7 +21,7 @@ namespace BlazorWPP.Tests
             using var factory = new RepositoryFactory();
             factory.Add(new t_Package { Package_Id = 1, Name = "Model", Parent_Id = 0 },
                 new t_Package { Package_Id = 2, Name = "Requirements", Parent_Id = 1 });
-            var html = await Get(factory, "/Packages");
+            var html = await factory.CreateClient().GetStringAsync("/Packages");
             Assert.Contains("<td>Model</td>", html);
             Assert.DoesNotContain("Requirements", html);
         }
@@ -39,7 +31,7 @@ namespace BlazorWPP.Tests
         {
             using var factory = new RepositoryFactory();
             factory.Add(new t_Object { Name = "Customer" }, new t_Object { Name = "<Order>" });
-            var html = await Get(factory, "/Objects");
+            var html = await factory.CreateClient().GetStringAsync("/Objects");
             Assert.Contains("<td>Customer</td>", html);
             Assert.Contains("<td>&lt;Order&gt;</td>", html);
         }
@@ -49,7 +41,7 @@ namespace BlazorWPP.Tests
         {
             using var factory = new RepositoryFactory();
             factory.Add(new t_Diagram { Name = "Overview" }, new t_Diagram { Name = "Classes" });
-            var html = await Get(factory, "/Diagrams");
+            var html = await factory.CreateClient().GetStringAsync("/Diagrams");
             Assert.Contains("<td>Overview</td>", html);
             Assert.Contains("<td>Classes</td>", html);
         }

@@ -12,5 +12,6 @@ namespace BlazorCRUD.Data
         [Key]
         public int Diagram_Id { get; set; }
         public string Name { get; set; }
+        public string Notes { get; set; }
     }
 }

@@ -17,5 +17,13 @@ namespace BlazorCRUD.Data
         {
             return context.t_Diagrams.ToListAsync();
         }
+
+        /// <summary>
+        /// The diagram with this id, or null when there is none.
+        /// </summary>
+        public Task<t_Diagram> GetDiagramAsync(int id)
+        {
+            return context.t_Diagrams.FindAsync(id).AsTask();
+        }
     }
 }

@@ -12,5 +12,6 @@ namespace BlazorCRUD.Data
         [Key]
         public int Object_Id { get; set; }
         public string Name { get; set; }
+        public string Note { get; set; }
     }
 }

@@ -17,5 +17,13 @@ namespace BlazorCRUD.Data
         {
             return context.t_Objects.ToListAsync();
         }
+
+        /// <summary>
+        /// The object with this id, or null when there is none.
+        /// </summary>
+        public Task<t_Object> GetObjectAsync(int id)
+        {
+            return context.t_Objects.FindAsync(id).AsTask();
+        }
     }
 }

@@ -13,5 +13,6 @@ namespace BlazorCRUD.Data
         public int Package_Id { get; set; }
         public string Name { get; set; }
         public int Parent_Id { get; set; }
+        public string Notes { get; set; }
     }
 }

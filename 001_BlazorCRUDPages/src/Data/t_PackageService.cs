@@ -19,5 +19,13 @@ namespace BlazorCRUD.Data
         {
             return context.t_Packages.Where(package => package.Parent_Id == parentId).ToList();
         }
+
+        /// <summary>
+        /// The package with this id, or null when there is none.
+        /// </summary>
+        public t_Package GetPackage(int id)
+        {
+            return context.t_Packages.Find(id);
+        }
     }
 }
