@@ -32,12 +32,12 @@ namespace BlazorWPP.Pages
         /// </summary>
         [Parameter]
         public bool HasExtra { get; set; }
-        public void Navigate2()
+        public void Navigate()
         {
             // The second argument forces a full page load instead of client-side routing, so the
             // new page starts with a fresh circuit. Example: Url "DisplayPackage" and Id 12 give
             // the relative path DisplayPackage/12.
-            NavigationManager.NavigateTo(Url + "/" + (Id).ToString(),true);
+            NavigationManager.NavigateTo(Url + "/" + Id, true);
         }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
@@ -60,7 +60,7 @@ namespace BlazorWPP.Pages
             builder.AddAttribute(8, "class", "btn btn-primary");
             // Passing this as receiver makes Blazor re-render this component after the click is
             // handled.
-            builder.AddAttribute(9, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, args => Navigate2()));
+            builder.AddAttribute(9, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, args => Navigate()));
             builder.AddAttribute(10, "value", "Detail");
             builder.CloseElement();
             builder.CloseElement();
