@@ -46,13 +46,10 @@ namespace BlazorWPP.Pages
                 builder.OpenElement(6, "tbody");
                 foreach (t_Package package in t_Packages)
                 {
-                    // Copying the id into a local keeps the value passed to the child fixed to
-                    // this row.
-                    int packageId = package.Package_Id;
                     builder.OpenComponent<_ListItem>(7);
                     builder.AddAttribute(8, "Title", package.Name);
                     builder.AddAttribute(9, "Url", "DisplayPackage");
-                    builder.AddAttribute(10, "Id", packageId);
+                    builder.AddAttribute(10, "Id", package.Package_Id);
                     builder.CloseComponent();
                 }
                 builder.CloseElement();

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using BlazorCRUD.Data;
 using BlazorWPP.Pages;
 using Microsoft.AspNetCore.Components;
-using Microsoft.AspNetCore.Components.CompilerServices;
 using Microsoft.AspNetCore.Components.Rendering;
 
 namespace BlazorCRUD.Pages
@@ -41,14 +40,12 @@ namespace BlazorCRUD.Pages
 
             foreach (var diagram in t_Diagrams)
             {
-                int diagramId = diagram.Diagram_Id;
-
                 // Sequence numbers 7–10 repeat on every iteration, which lets the diffing match
                 // each row's component by position.
                 builder.OpenComponent<_ListItem>(7);
-                builder.AddAttribute(8, "Title", RuntimeHelpers.TypeCheck<string>(diagram.Name));
+                builder.AddAttribute(8, "Title", diagram.Name);
                 builder.AddAttribute(9, "Url", "DisplayDiagram");
-                builder.AddAttribute(10, "Id", RuntimeHelpers.TypeCheck<int>(diagramId));
+                builder.AddAttribute(10, "Id", diagram.Diagram_Id);
                 builder.CloseComponent();
             }
 
